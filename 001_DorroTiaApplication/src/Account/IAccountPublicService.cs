@@ -1,0 +1,39 @@
+using DorroTia.ViewModels.Account;
+using DorroTia.ViewModels.BannerModel;
+using DorroTia.ViewModels.Cauhoi;
+using DorroTia.ViewModels.Navigation;
+namespace DorroTia.Application.Account
+{
+    using System;
+    using System.Collections.Generic;
+    using System.Threading.Tasks;
+    using static System.Runtime.InteropServices.JavaScript.JSType;
+    using DorroTia.Data.Entities;
+    using DorroTia.Utilities.Dtos;
+    using DorroTia.Application.Account.Dtos;
+
+    /// <summary>
+    /// Public account operations; Create and Delete throw NotSupportedException in
+    /// AccountPublicService.
+    /// </summary>
+    public interface IAccountPublicService
+    {
+        Task<AppUser> GetUser(Guid id);
+        Task<AppUser> GetUser(string name);
+        Task<int> Create(AppUserViewModel request);
+        Task<int> Delete(int idUser);
+        /// <summary>
+        /// Returns 1 on a successful update and 0 otherwise.
+        /// </summary>
+        Task<int> Edit(AppUser appUser);
+        Task<List<AppUser>> GetAll();
+        Task<List<AppUser>> GetAllManager();
+        /// <summary>
+        /// Paged list of students only, with page counted from 1.
+        /// </summary>
+        Task<PagedResult<AppUser>> GetAllPaging(GetUsersPagingRequest request, int page, int pageSize);
+
+        Task<List<AppRole>> GetAllRoles();
+
+    }
+}

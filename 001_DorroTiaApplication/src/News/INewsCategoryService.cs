@@ -1,0 +1,28 @@
+using DorroTia.Application.News.Dtos;
+using DorroTia.Utilities.Dtos;
+using DorroTia.ViewModels.Common;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+
+namespace DorroTia.Application.News
+{
+    /// <summary>
+    /// Category contract; note Update returns a Vanban, not a NewsCategory.
+    /// </summary>
+    public interface INewsCategoryService
+    {
+        Task<Data.Entities.NewsCategory> GetById(int id);
+        /// <summary>
+        /// Files are stored along with the new category in one call.
+        /// </summary>
+        Task<Data.Entities.NewsCategory> Create(Data.Entities.NewsCategory request, List<ViewModels.FileUpload.FileUploadModel> files);
+        Task AddViewcount(int id);
+        Task<List<Data.Entities.NewsCategory>> GetAll(GetCategoryRequest request);
+        /// <summary>
+        /// Callers must expect a Vanban result even though a NewsCategory is passed in.
+        /// </summary>
+        Task<Data.Entities.Vanban> Update(Data.Entities.NewsCategory request);
+        Task<int> Delete(int id);
+        Task<PagedResult<Data.Entities.NewsCategory>> GetAllPaging(GetCategoryRequest request, int page, int pageSize);
+    }
+}

@@ -1,0 +1,18 @@
+using DorroTia.Application.System.Dtos;
+using DorroTia.Utilities.Dtos;
+using DorroTia.ViewModels.System;
+using System.Threading.Tasks;
+
+namespace DorroTia.Application.System
+{
+    /// <summary>
+    /// Log management; paging settings travel inside the request object.
+    /// </summary>
+    public interface ISystemLogMangeService
+    {
+        Task<int> Create(SystemLogViewModel request);
+        Task<int> Delete(int requestId);
+
+        Task<PagedResult<SystemLogViewModel>> GetAllPaging(GetSystemLogPagingRequest request);
+    }
+}

@@ -1,0 +1,25 @@
+using DorroTia.Data;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.EntityFrameworkCore;
+using System.Threading.Tasks;
+
+namespace DorroTia.GARVETRA.Controllers.Components
+{
+    /// <summary>
+    /// Footer is a static view; the context is injected but not used.
+    /// </summary>
+    public class FooterViewComponent : ViewComponent
+    {
+        private AppDbContext _context;
+
+        public FooterViewComponent(AppDbContext context)
+        {
+            _context = context;
+        }
+
+        public async Task<IViewComponentResult> InvokeAsync()
+        {
+            return View();
+        }
+    }
+}

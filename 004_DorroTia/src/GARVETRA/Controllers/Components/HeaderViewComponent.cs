@@ -1,0 +1,25 @@
+using DorroTia.Data;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.EntityFrameworkCore;
+using System.Threading.Tasks;
+
+namespace DorroTia.GARVETRA.Controllers.Components
+{
+    /// <summary>
+    /// Header is a static view; the context is injected but not used.
+    /// </summary>
+    public class HeaderViewComponent : ViewComponent
+    {
+        private AppDbContext _context;
+
+        public HeaderViewComponent(AppDbContext context)
+        {
+            _context = context;
+        }
+
+        public async Task<IViewComponentResult> InvokeAsync()
+        {
+            return View();
+        }
+    }
+}

@@ -1,0 +1,25 @@
+using DorroTia.Data;
+using Microsoft.AspNetCore.Mvc;
+using Microsoft.EntityFrameworkCore;
+using System.Threading.Tasks;
+
+namespace DorroTia.Shop.Controllers.Components
+{
+    /// <summary>
+    /// Renders a static view; the injected context is not used.
+    /// </summary>
+    public class TopMenuViewComponent : ViewComponent
+    {
+        private AppDbContext _context;
+
+        public TopMenuViewComponent(AppDbContext context)
+        {
+            _context = context;
+        }
+
+        public async Task<IViewComponentResult> InvokeAsync()
+        {
+            return View();
+        }
+    }
+}
