@@ -17,9 +17,9 @@ namespace DorroTia.Data
                 .AddJsonFile("appsettings.json")
                 .Build();
             var builder = new DbContextOptionsBuilder<EvteDexAppDbContext>();
-            // A missing DefaultConnection yields null, which UseSqlServer receives unchanged.
+            // A missing DefaultConnection yields null, which UseSqlite receives unchanged.
             var connectionString = configuration.GetConnectionString("DefaultConnection");
-            builder.UseSqlServer(connectionString);
+            builder.UseSqlite(connectionString);
 
             return new EvteDexAppDbContext(builder.Options);
         }

@@ -1,13 +1,11 @@
 using DorroTia.ViewModels.Account;
-using DorroTia.ViewModels.BannerModel;
 using DorroTia.ViewModels.Cauhoi;
-using DorroTia.ViewModels.Navigation;
 namespace DorroTia.Application.Account
 {
-    using System;
-    using System.Collections.Generic;
-    using System.Threading.Tasks;
-    using static System.Runtime.InteropServices.JavaScript.JSType;
+    using global::System;
+    using global::System.Collections.Generic;
+    using global::System.Threading.Tasks;
+    using static global::System.Runtime.InteropServices.JavaScript.JSType;
     using DorroTia.Data.Entities;
     using DorroTia.Utilities.Dtos;
     using DorroTia.Application.Account.Dtos;

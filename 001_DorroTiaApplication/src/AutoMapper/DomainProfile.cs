@@ -12,7 +12,7 @@ namespace DorroTia.Application.AutoMapper
     {
         public DomainProfile()
         {
-            CreateMap<News, NewsViewModel>();
+            CreateMap<Data.Entities.News, NewsViewModel>();
             CreateMap<Vanban, VanbanViewModel>();
         }
     }

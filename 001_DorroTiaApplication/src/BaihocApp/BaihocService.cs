@@ -4,7 +4,6 @@ using DorroTia.Data;
 using DorroTia.Data.Entities;
 using DorroTia.Utilities.Dtos;
 using DorroTia.Utilities.Helper;
-using DorroTia.ViewModels.Banner;
 using DorroTia.ViewModels.Baihoc;
 using System;
 using System.Collections.Generic;
@@ -182,7 +181,7 @@ namespace DorroTia.Application.BaihocApp
                 ck.MonhocId = vm.MonhocId;
                 ck.BaihocId = vm.BaihocId;
                 ck.UserId = vm.UserId;
-                ck.DateCreated = System.DateTime.Now;
+                ck.DateCreated = DateTime.Now;
                 _context.HocvienBaihocs.Add(ck);
             }
             return await _context.SaveChangesAsync();

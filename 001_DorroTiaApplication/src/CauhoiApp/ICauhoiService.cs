@@ -1,11 +1,10 @@
 using DorroTia.ViewModels.Cauhoi;
 using DorroTia.ViewModels.CauhoiModel;
-using DorroTia.ViewModels.Nganhang;
 namespace DorroTia.Application.CauhoiApp
 {
-    using System.Collections.Generic;
-    using System.Threading.Tasks;
-    using static System.Runtime.InteropServices.JavaScript.JSType;
+    using global::System.Collections.Generic;
+    using global::System.Threading.Tasks;
+    using static global::System.Runtime.InteropServices.JavaScript.JSType;
     using DorroTia.Data.Entities;
     using DorroTia.Utilities.Dtos;
 

@@ -1,4 +1,3 @@
-using DorroTia.ViewModels.Common;
 using System;
 
 namespace DorroTia.Application.KhoaHocApp

@@ -1,11 +1,7 @@
 using Microsoft.AspNetCore.Identity;
 using Microsoft.EntityFrameworkCore;
-using DorroTia.Application.Catalog.KhoaHocApp.Dtos;
-using DorroTia.Application.Common;
-using DorroTia.Application.DTO.KhoaHoc;
 using DorroTia.Data;
 using DorroTia.Data.Entities;
-using DorroTia.Utilities.Constants;
 using DorroTia.Utilities.Dtos;
 using DorroTia.Utilities.Exceptions;
 using DorroTia.Utilities.Helper;

@@ -19,10 +19,10 @@ namespace DorroTia.Application.MonhocApp
     /// </summary>
     public class MonhocService : IMonhocService
     {
-        private readonly RenveRenDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly UserManager<AppUser> _userManager;
         private readonly RoleManager<AppRole> _roleManager;
-        public MonhocService(RenveRenDbContext context, UserManager<AppUser> userManager, RoleManager<AppRole> roleManager)
+        public MonhocService(EvteDexAppDbContext context, UserManager<AppUser> userManager, RoleManager<AppRole> roleManager)
         {
             _context = context;
             _userManager = userManager;

@@ -1,13 +1,12 @@
 using DorroTia.Application.News.Dtos;
 using DorroTia.Utilities.Dtos;
-using DorroTia.ViewModels.Common;
 using System.Collections.Generic;
 using System.Threading.Tasks;
 
 namespace DorroTia.Application.News
 {
     /// <summary>
-    /// Category contract; note Update returns a Vanban, not a NewsCategory.
+    /// Category contract; Update returns the updated NewsCategory.
     /// </summary>
     public interface INewsCategoryService
     {
@@ -15,13 +14,10 @@ namespace DorroTia.Application.News
         /// <summary>
         /// Files are stored along with the new category in one call.
         /// </summary>
-        Task<Data.Entities.NewsCategory> Create(Data.Entities.NewsCategory request, List<ViewModels.FileUpload.FileUploadModel> files);
+        Task<Data.Entities.NewsCategory> Create(Data.Entities.NewsCategory request, List<DorroTia.ViewModels.FileUpload.FileUploadModel> files);
         Task AddViewcount(int id);
         Task<List<Data.Entities.NewsCategory>> GetAll(GetCategoryRequest request);
-        /// <summary>
-        /// Callers must expect a Vanban result even though a NewsCategory is passed in.
-        /// </summary>
-        Task<Data.Entities.Vanban> Update(Data.Entities.NewsCategory request);
+        Task<Data.Entities.NewsCategory> Update(Data.Entities.NewsCategory request);
         Task<int> Delete(int id);
         Task<PagedResult<Data.Entities.NewsCategory>> GetAllPaging(GetCategoryRequest request, int page, int pageSize);
     }

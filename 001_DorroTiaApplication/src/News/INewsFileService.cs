@@ -1,7 +1,6 @@
 using DorroTia.Application.News.Dtos;
 using DorroTia.Data.Entities;
 using DorroTia.Utilities.Dtos;
-using DorroTia.ViewModels.Common;
 using DorroTia.ViewModels.FileUpload;
 using System;
 using System.Collections.Generic;

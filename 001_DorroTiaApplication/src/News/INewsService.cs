@@ -12,7 +12,7 @@ namespace DorroTia.Application.News
     public interface INewsService
     {
         Task<DorroTia.Data.Entities.News> GetById(int id);
-        Task<DorroTia.Data.Entities.News> Create(DorroTia.Data.Entities.News request, List<ViewModels.FileUpload.FileUploadModel> files);
+        Task<DorroTia.Data.Entities.News> Create(DorroTia.Data.Entities.News request, List<DorroTia.ViewModels.FileUpload.FileUploadModel> files);
         Task<DorroTia.Data.Entities.News> Update(DorroTia.Data.Entities.News request);
         Task AddViewcount(int id);
         /// <summary>

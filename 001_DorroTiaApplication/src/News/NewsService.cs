@@ -18,12 +18,12 @@ namespace DorroTia.Application.News
     /// </summary>
     public class NewsService : INewsService
     {
-        private readonly RenveRenDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly INewsFileService _newsfileService;
         private readonly INewsCategoryService _newsCategoryService;
 
 
-        public NewsService(RenveRenDbContext context, INewsFileService newsfileService, INewsCategoryService newsCategoryService)
+        public NewsService(EvteDexAppDbContext context, INewsFileService newsfileService, INewsCategoryService newsCategoryService)
         {
             _context = context;
             _newsfileService = newsfileService;
@@ -143,8 +143,24 @@ namespace DorroTia.Application.News
         }
 
         /// <summary>
-        /// Copies the editable fields onto the tracked row and stamps DateModified, but does not
-        /// save; the caller must call SaveChanges for the changes to reach the database.
+        /// Lưu tin mới, rồi mỗi file tải lên thành một NewsFile của tin đó.
+        /// </summary>
+        public async Task<DorroTia.Data.Entities.News> Create(DorroTia.Data.Entities.News request, List<FileUploadModel> files)
+        {
+            request.DateCreated = DateTime.Now;
+            request.DateModified = DateTime.Now;
+            request.ViewCount = 0;
+            _context.News.Add(request);
+            await _context.SaveChangesAsync();
+            foreach (var item in files)
+            {
+                await _newsfileService.Create(new NewsFile() { NewsId = request.Id }, item);
+            }
+            return request;
+        }
+
+        /// <summary>
+        /// Copies the editable fields onto the tracked row, stamps DateModified and saves.
         /// </summary>
         public async Task<DorroTia.Data.Entities.News> Update(DorroTia.Data.Entities.News request)
         {
@@ -167,7 +183,7 @@ namespace DorroTia.Application.News
             news.SeoPageTitle = request.SeoPageTitle;
             news.SeoKeywords = request.SeoKeywords;
 
-
+            await _context.SaveChangesAsync();
             return news;
         }
 

@@ -11,7 +11,7 @@ namespace DorroTia.Application.System
     public interface ISystemLogMangeService
     {
         Task<int> Create(SystemLogViewModel request);
-        Task<int> Delete(int requestId);
+        Task<int> Delete(global::System.Guid requestId);
 
         Task<PagedResult<SystemLogViewModel>> GetAllPaging(GetSystemLogPagingRequest request);
     }

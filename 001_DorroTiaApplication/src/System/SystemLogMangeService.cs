@@ -9,6 +9,7 @@ using Microsoft.EntityFrameworkCore;
 using DorroTia.Application.System.Dtos;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace DorroTia.Application.System
 {
@@ -31,18 +32,24 @@ namespace DorroTia.Application.System
         /// <returns></returns>
         public async Task<int> Create(SystemLogViewModel request)
         {
-         
-            // The view model is added to the context as it is, so it must be a type that the
-            // context maps as an entity.
-            _context.Add(request);
+            // The view model is no entity: a SystemLog is made from its fields.
+            _context.SystemLogs.Add(new SystemLog()
+            {
+                Id = Guid.NewGuid(),
+                Name = request.Name,
+                Controller = request.Controller,
+                Action = request.Action,
+                Content = request.Content,
+                CreatedBy = request.CreatedBy,
+                DateCreated = DateTime.Now
+            });
 
             return await _context.SaveChangesAsync();
         }
 
 
-        public async Task<int> Delete(int requestId)
+        public async Task<int> Delete(Guid requestId)
         {
-            // Keys here are ints, unlike the Guid keys of the other services.
             var product = await _context.SystemLogs.FindAsync(requestId);
 
             // The message says "product" but it refers to the log id; callers get
@@ -52,6 +59,41 @@ namespace DorroTia.Application.System
             _context.SystemLogs.Remove(product);
 
             return await _context.SaveChangesAsync();
+        }
+
+        /// <summary>
+        /// Lọc theo Name, Controller và Action, mới nhất trước; PageIndex tính từ 1.
+        /// </summary>
+        public async Task<PagedResult<SystemLogViewModel>> GetAllPaging(GetSystemLogPagingRequest request)
+        {
+            var query = _context.SystemLogs.Select(x => x);
+            if (!string.IsNullOrEmpty(request.Name))
+                query = query.Where(x => x.Name.Contains(request.Name));
+            if (!string.IsNullOrEmpty(request.Controller))
+                query = query.Where(x => x.Controller == request.Controller);
+            if (!string.IsNullOrEmpty(request.Action))
+                query = query.Where(x => x.Action == request.Action);
+
+            int totalRow = query.Count();
+            var data = await query.OrderByDescending(x => x.DateCreated)
+                .Skip((request.PageIndex - 1) * request.PageSize).Take(request.PageSize)
+                .Select(x => new SystemLogViewModel()
+                {
+                    Id = x.Id,
+                    Name = x.Name,
+                    Controller = x.Controller,
+                    Action = x.Action,
+                    Content = x.Content,
+                    CreatedBy = x.CreatedBy,
+                    DateCreated = x.DateCreated
+                }).ToListAsync();
+            return new PagedResult<SystemLogViewModel>()
+            {
+                Results = data,
+                CurrentPage = request.PageIndex,
+                RowCount = totalRow,
+                PageSize = request.PageSize
+            };
         }
     }
 }

@@ -2,7 +2,6 @@ using AutoMapper;
 using Microsoft.EntityFrameworkCore;
 using DorroTia.Data;
 using DorroTia.Data.Entities;
-using DorroTia.ViewModels.TaskWorker;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -75,7 +75,7 @@ namespace DorroTia.Application.Traodoi
 
         public async Task<TraloiTraodoi> GetTraloitraodoi(Guid id)
         {
-            return await _context.TraloiTraodois.FindAsync(id);
+            return await _context.TraloiTraodois.FirstOrDefaultAsync(x => x.Id == id);
         }
 
 

@@ -1,5 +1,4 @@
 using DorroTia.Data.Entities;
-using DorroTia.ViewModels.Common;
 using DorroTia.ViewModels.FileUpload;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using DorroTia.Application.VanBan.Dtos;
 using DorroTia.Data.Entities;
 using DorroTia.Utilities.Dtos;
-using DorroTia.ViewModels.Common;
 using DorroTia.ViewModels.Vanban;
 using System.Collections.Generic;
 using System.Threading.Tasks;
@@ -18,7 +17,7 @@ namespace DorroTia.Application.VanBan
         /// <summary>
         /// Takes a view model plus uploads, but Update takes the entity itself.
         /// </summary>
-        Task<int> Create(VanbanViewModel request, List<ViewModels.FileUpload.FileUploadModel> files);
+        Task<int> Create(VanbanViewModel request, List<DorroTia.ViewModels.FileUpload.FileUploadModel> files);
 
         Task<int> Delete(long vanbanId);
 

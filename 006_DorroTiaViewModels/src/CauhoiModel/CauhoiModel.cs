@@ -21,7 +21,7 @@ namespace DorroTia.ViewModels.CauhoiModel
         public bool TronDapan { set; get; }
         public int? Level { set; get; }
         public string CreatedBy { set; get; }
-        public System.DateTime DateCreated { set; get; }
+        public global::System.DateTime DateCreated { set; get; }
         public string Image { set; get; }
         public int Status { set; get; }
         public int NgahangcauhoiId { set; get; }
@@ -33,7 +33,7 @@ namespace DorroTia.ViewModels.CauhoiModel
         /// <summary>
         /// Holds the entity next to the copied fields, so the two can diverge.
         /// </summary>
-        public Cauhoi Cauhoi { get; set; }
+        public Data.Entities.Cauhoi Cauhoi { get; set; }
         public List<DapAn> DapAns { get; set; }
     }
 }

@@ -9,7 +9,7 @@ namespace DorroTia.ViewModels.Kythi
     public class KythiModel
     {
         public KyThi Kythi { get; set; }
-        public List<Cauhoi> Cauhois { get; set; }
+        public List<Data.Entities.Cauhoi> Cauhois { get; set; }
         public string Username { get; set; }
     }
 }

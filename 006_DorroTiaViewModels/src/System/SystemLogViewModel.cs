@@ -1,9 +1,15 @@
+using System;
+
 namespace DorroTia.ViewModels.System
 {
-    /// <summary>
-    /// Has no members, so binding to it carries no data.
-    /// </summary>
     public class SystemLogViewModel
     {
+        public Guid Id { get; set; }
+        public string Name { get; set; }
+        public string Controller { get; set; }
+        public string Action { get; set; }
+        public string Content { get; set; }
+        public string CreatedBy { get; set; }
+        public DateTime DateCreated { get; set; }
     }
 }

@@ -1,0 +1,20 @@
+using System;
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace DorroTia.Data.Entities
+{
+    public class HocvienMonhoc
+    {
+        [Key]
+        public Guid Id { get; set; }
+        public Guid UserId { get; set; }
+        public int? KhoahocId { get; set; }
+        public int MonhocId { get; set; }
+        public DateTime DateCreated { get; set; }
+
+        [ForeignKey(nameof(MonhocId))]
+        [InverseProperty(nameof(Entities.Monhoc.HocvienMonhocs))]
+        public virtual Monhoc Monhoc { get; set; }
+    }
+}
