@@ -1,3 +1,4 @@
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Views_Monhoc_Index), @"mvc.1.0.view", @"/Views/Monhoc/Index.cshtml")]
 namespace AspNetCoreGeneratedDocument
 {
     using System;

@@ -1,5 +1,6 @@
 #pragma warning disable 1591
 
+[assembly: global::Microsoft.AspNetCore.Razor.Hosting.RazorCompiledItemAttribute(typeof(AspNetCoreGeneratedDocument.Views_KythiLambaithi_Lambaithi), @"mvc.1.0.view", @"/Views/KythiLambaithi/Lambaithi.cshtml")]
 namespace AspNetCoreGeneratedDocument
 {
     using System;

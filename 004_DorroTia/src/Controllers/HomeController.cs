@@ -9,7 +9,6 @@ using System;
 using System.Diagnostics;
 using System.Linq;
 using DorroTia.Application.ViewModels.Product;
-using DorroTia.Application.ViewModels.Common;
 using Microsoft.AspNetCore.Mvc.Rendering;
 using Microsoft.Extensions.Configuration;
 
@@ -17,13 +16,13 @@ namespace DorroTia.Controllers
 {
     public class HomeController : Controller
     {
-        private readonly AppDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly IHostingEnvironment _environment;
         private readonly IProductCategoryService _productCategoryService;
         private readonly IProductService _productService;
         private readonly IConfiguration _config;
         public HomeController(IConfiguration config,
-            AppDbContext context,
+            EvteDexAppDbContext context,
             IHostingEnvironment environment,
             IProductCategoryService productCategoryService,
             IProductService productService)

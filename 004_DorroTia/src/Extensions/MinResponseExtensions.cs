@@ -3,7 +3,7 @@ using Microsoft.Extensions.DependencyInjection;
 using System.Collections.Generic;
 using System.IO.Compression;
 using WebMarkupMin.AspNet.Common.Compressors;
-using WebMarkupMin.AspNetCore2;
+using WebMarkupMin.AspNetCoreLatest;
 using WebMarkupMin.NUglify;
 
 namespace DorroTia.Extensions

@@ -14,11 +14,11 @@ namespace DorroTia.Controllers.Components
 {
     public class CategoryMenuViewComponent : ViewComponent
     {
-        private readonly AppDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly IHostingEnvironment _environment;
         private readonly IProductCategoryService _productCategoryService;
         private readonly IConfiguration _config;
-        public CategoryMenuViewComponent(AppDbContext context,
+        public CategoryMenuViewComponent(EvteDexAppDbContext context,
           IHostingEnvironment environment,
           IProductCategoryService productCategoryService,
           IConfiguration config)

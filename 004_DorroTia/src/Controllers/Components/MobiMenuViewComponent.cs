@@ -14,11 +14,11 @@ namespace DorroTia.Controllers.Components
     /// </summary>
     public class MobiMenuViewComponent : ViewComponent
     {
-        private readonly AppDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly IProductCategoryService _productCategoryService;
 
 
-        public MobiMenuViewComponent(AppDbContext context)
+        public MobiMenuViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

@@ -1,6 +1,6 @@
-using DorroTia.Application.Interfaces;
+using DorroTia.Application.News;
+using DorroTia.Application.News.Dtos;
 using DorroTia.Data;
-using DorroTia.Utilities.Helpers;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Http;
 using Microsoft.AspNetCore.Mvc;
@@ -16,7 +16,7 @@ namespace DorroTia.Shop.Controllers
     /// </summary>
     public class NewsController : Controller
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
         private readonly IHostingEnvironment _environment;
         private INewsCategoryService _newsCategoryService;
         private INewsService _newsService;
@@ -25,7 +25,7 @@ namespace DorroTia.Shop.Controllers
         /// Session key under which the current news category id is stored.
         /// </summary>
         public const string GroupKeyId = "_groupId";
-        public NewsController(AppDbContext context, IHostingEnvironment environment,
+        public NewsController(EvteDexAppDbContext context, IHostingEnvironment environment,
             INewsCategoryService newsCategoryService,
             INewsService newsService,
             IConfiguration config)
@@ -49,7 +49,7 @@ namespace DorroTia.Shop.Controllers
             {
                 HttpContext.Session.SetInt32(GroupKeyId, 0);
             }
-            var category = _newsCategoryService.GetById(id);
+            var category = _newsCategoryService.GetById(id).Result;
             if (category != null)
             {
                 // The ViewBag key is spelled CagegoryName, and views must read it by exactly that
@@ -72,7 +72,7 @@ namespace DorroTia.Shop.Controllers
                 return Redirect("/404.html");
             }
             model.News = news;
-            var category = _newsCategoryService.GetById(news.CategoryId);
+            var category = _newsCategoryService.GetById(news.CategoryId).Result;
             // Throws if the article's category no longer exists.
             model.NewsCategoryName = category.Name;
             model.SiteUpload = _config.GetValue<string>("AppSettings:UrlUploadSite");
@@ -86,7 +86,7 @@ namespace DorroTia.Shop.Controllers
             // The categoryId argument is always overwritten by the session value, so a client
             // cannot pick the category. It is null if Index was never visited in this session.
             categoryId = HttpContext.Session.GetInt32(GroupKeyId);
-            var model = _newsService.GetAllPaging(categoryId, keyword, page, pageSize);
+            var model = _newsService.GetAllPaging(new GetNewsRequest { CategoryId = categoryId, Name = keyword }, page, pageSize).Result;
             return new OkObjectResult(model);
         }
         #endregion

@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using DorroTia.Application.Interfaces;
-using DorroTia.Utilities.Helpers;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc;
 using DorroTia.Shop.Models;
@@ -18,12 +17,12 @@ namespace DorroTia.Shop.Controllers
     /// </summary>
     public class ProductController : Controller
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
         private readonly IHostingEnvironment _environment;
         private IProductCategoryService _productCategoryService;
         private IProductService _productService;
         private IConfiguration _config;
-        public ProductController(IConfiguration config,AppDbContext context, IHostingEnvironment environment, 
+        public ProductController(IConfiguration config,EvteDexAppDbContext context, IHostingEnvironment environment, 
             IProductCategoryService productCategoryService, IProductService productService)
         {
             _context = context;
@@ -69,10 +68,10 @@ namespace DorroTia.Shop.Controllers
 
         #region Products
         /// <summary>
-        /// The first route matches any two-segment path, so a path whose second segment is not an
-        /// int leaves categoryId null. It then falls through to the view with no category set.
+        /// The first route matches only two-segment paths whose second segment is an int, such as
+        /// "/rau-cu/7", so the program's other controller/action paths never land here.
         /// </summary>
-        [Route("{SeoAlias}/{categoryId}")]
+        [Route("{SeoAlias}/{categoryId:int}")]
         [Route("cate/{SeoAlias}/{categoryId}")]
         [Route("cate/nhom-san-pham-{categoryId}.html")]
         [Route("san-pham.html")]
@@ -112,8 +111,8 @@ namespace DorroTia.Shop.Controllers
                 return Redirect("/404.html");
             }
             model.Product = product;
-            // The category lookup uses the product's Id, not a category id.
-            var productCategory = _productCategoryService.GetById(product.Id);
+            // The category is looked up by the product's own category.
+            var productCategory = _productCategoryService.GetById(product.CategoryId);
             model.ProductCategory = productCategory;
             // Re-reads the entity through the context so the view count can be incremented and
             // saved. Concurrent views can lose increments because this is a read-then-write.

@@ -1,4 +1,3 @@
-using DorroTia.Application.ViewModels.News;
 using DorroTia.Data.Entities;
 
 namespace DorroTia.Shop.Models

@@ -1,4 +1,4 @@
-using DorroTia.Application.ViewModels.News;
+using DorroTia.ViewModels.News;
 using System.Collections.Generic;
 
 namespace DorroTia.Shop.Models

@@ -4,20 +4,18 @@ using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.EntityFrameworkCore;
 using DorroTia.Data;
 using DorroTia.Data.Entities;
-using DorroTia.Data.Services;
 using DorroTia.Extensions;
-using DorroTia.Utilities.Constants;
 
 namespace DorroTia.NormeRio.Filters
 {
     public class ActionFilter : IActionFilter
     {
-        private readonly RenveRenDbContext _context;
+        private readonly EvteDexAppDbContext _context;
         private readonly UserManager<AppUser> _userManager;
         private readonly RoleManager<AppRole> _roleManager;
         private readonly SignInManager<AppUser> _signInManager;
         private readonly IConfiguration _config;
-        public ActionFilter(RenveRenDbContext context, UserManager<AppUser> userManager,
+        public ActionFilter(EvteDexAppDbContext context, UserManager<AppUser> userManager,
              RoleManager<AppRole> roleManager,
              SignInManager<AppUser> signInManager,
              IConfiguration config)

@@ -10,9 +10,9 @@ namespace DorroTia.GARVETRA.Controllers.Components
     /// </summary>
     public class FooterViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public FooterViewComponent(AppDbContext context)
+        public FooterViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

@@ -10,9 +10,9 @@ namespace DorroTia.GARVETRA.Controllers.Components
     /// </summary>
     public class HeaderViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public HeaderViewComponent(AppDbContext context)
+        public HeaderViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

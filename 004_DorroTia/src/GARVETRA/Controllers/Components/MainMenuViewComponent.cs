@@ -11,9 +11,9 @@ namespace DorroTia.GARVETRA.Controllers.Components
     /// </summary>
     public class MainMenuViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public MainMenuViewComponent(AppDbContext context)
+        public MainMenuViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

@@ -10,9 +10,9 @@ namespace DorroTia.GARVETRA.Controllers.Components
     /// </summary>
     public class RightSiteViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public RightSiteViewComponent(AppDbContext context)
+        public RightSiteViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

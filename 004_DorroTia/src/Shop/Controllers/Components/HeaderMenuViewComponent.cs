@@ -12,10 +12,10 @@ namespace DorroTia.Shop.Controllers.Components
     /// </summary>
     public class HeaderMenuViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
         
 
-        public HeaderMenuViewComponent(AppDbContext context)
+        public HeaderMenuViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

@@ -11,9 +11,9 @@ namespace DorroTia.Shop.Controllers.Components
     /// </summary>
     public class NewsCategoryViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public NewsCategoryViewComponent(AppDbContext context)
+        public NewsCategoryViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }
@@ -21,7 +21,7 @@ namespace DorroTia.Shop.Controllers.Components
         public async Task<IViewComponentResult> InvokeAsync()
         {
             // Inactive categories never reach the view.
-            return View(await _context.NewsCategories.Where(x => x.Status == DorroTia.Data.Enums.Status.Active).OrderBy(x => x.SortOrder).ToListAsync());
+            return View(await _context.NewsCategories.Where(x => x.Status == (int)DorroTia.Data.Enums.Status.Active).OrderBy(x => x.SortOrder).ToListAsync());
         }
     }
 }

@@ -11,9 +11,9 @@ namespace DorroTia.Shop.Controllers.Components
     /// </summary>
     public class ProductCategoryViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public ProductCategoryViewComponent(AppDbContext context)
+        public ProductCategoryViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

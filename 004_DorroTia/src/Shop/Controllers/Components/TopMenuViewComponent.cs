@@ -10,9 +10,9 @@ namespace DorroTia.Shop.Controllers.Components
     /// </summary>
     public class TopMenuViewComponent : ViewComponent
     {
-        private AppDbContext _context;
+        private EvteDexAppDbContext _context;
 
-        public TopMenuViewComponent(AppDbContext context)
+        public TopMenuViewComponent(EvteDexAppDbContext context)
         {
             _context = context;
         }

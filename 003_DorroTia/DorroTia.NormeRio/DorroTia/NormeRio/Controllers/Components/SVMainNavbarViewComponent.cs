@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using DorroTia.Application.Categories.Service;
-using DorroTia.ViewModels.Categories.ItemSvc;
 using DorroTia.Application.Product;
 using System.Threading.Tasks;
 using System.Linq;

@@ -1,7 +1,5 @@
 using Microsoft.AspNetCore.Mvc;
 using DorroTia.Data;
-using DorroTia.Utilities.Constants;
-using DorroTia.Utilities.Helpers;
 using System.Threading.Tasks;
 
 namespace DorroTia.Work.Controllers.Components

@@ -1,0 +1,7 @@
+namespace DorroTia.Models
+{
+    public class ErrorViewModel
+    {
+        public string RequestId { get; set; }
+    }
+}

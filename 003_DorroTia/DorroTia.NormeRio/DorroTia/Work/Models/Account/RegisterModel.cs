@@ -1,0 +1,9 @@
+namespace DorroTia.Work.Models.Account
+{
+    /// <summary>
+    /// Logger category of UserController.
+    /// </summary>
+    public class RegisterModel
+    {
+    }
+}

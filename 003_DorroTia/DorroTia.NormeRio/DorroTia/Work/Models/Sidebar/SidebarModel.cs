@@ -1,0 +1,6 @@
+namespace DorroTia.Work.Models.Sidebar
+{
+    public class SidebarModel
+    {
+    }
+}
