@@ -79,6 +79,7 @@ services.AddSession();
 services.AddControllersWithViews(options => options.Filters.Add<ActionFilter>())
     .AddJsonOptions(options => options.JsonSerializerOptions.PropertyNamingPolicy = null);
 services.AddMinResponse();
+services.AddHostedService<KythiWorker>();
 
 var app = builder.Build();
 

@@ -1,0 +1,13 @@
+using DorroTia.Controllers;
+using Microsoft.AspNetCore.Mvc;
+
+namespace DorroTia.NormeRio.Controllers
+{
+    public class PagesController : BaseController
+    {
+        public IActionResult Index()
+        {
+            return View();
+        }
+    }
+}
