@@ -31,6 +31,18 @@ public class TestApp : WebApplicationFactory<Program>
         return await work(scope.ServiceProvider);
     }
 
+    private readonly List<IServiceScope> _scopes = new();
+
+    /// <summary>
+    /// A service as the program constructs it, on a scope (and so a context) of its own.
+    /// </summary>
+    public T New<T>() where T : notnull
+    {
+        var scope = Services.CreateScope();
+        _scopes.Add(scope);
+        return scope.ServiceProvider.GetRequiredService<T>();
+    }
+
     public Task Db(Func<EvteDexAppDbContext, Task> work) =>
         Use(async sp => { var db = sp.GetRequiredService<EvteDexAppDbContext>(); await work(db); await db.SaveChangesAsync(); return 0; });
 
@@ -61,6 +73,7 @@ public class TestApp : WebApplicationFactory<Program>
 
     protected override void Dispose(bool disposing)
     {
+        _scopes.ForEach(x => x.Dispose());
         base.Dispose(disposing);
         Microsoft.Data.Sqlite.SqliteConnection.ClearAllPools();
         File.Delete(DbPath);
