@@ -215,6 +215,7 @@ namespace DorroTia.Application.News
                             HotFlag = n.HotFlag,
 
                             Image = n.Image,
+                            CategoryId = n.CategoryId,
                             CategoryAlias = c.Alias,
                             CategoryName = c.Name,
                         };
