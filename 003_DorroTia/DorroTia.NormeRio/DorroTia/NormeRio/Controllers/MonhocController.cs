@@ -43,7 +43,7 @@ namespace DorroTia.NormeRio.Controllers
         public async Task<IActionResult> Create()
         {
             await SetKhoahocs();
-            return View();
+            return View(new Monhoc());
         }
 
         [HttpPost]

@@ -37,7 +37,7 @@ namespace DorroTia.NormeRio.Controllers
 
         public IActionResult Create()
         {
-            return View();
+            return View(new NganhangCauhoi());
         }
 
         [HttpPost]
