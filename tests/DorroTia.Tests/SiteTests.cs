@@ -2,7 +2,9 @@ using System.Net;
 using System.Text.Json;
 using DorroTia.Data.Entities;
 using DorroTia.Data.Enums;
+using Microsoft.AspNetCore.Mvc;
 using Microsoft.EntityFrameworkCore;
+using Microsoft.Extensions.DependencyInjection;
 
 namespace DorroTia.Tests;
 
@@ -84,6 +86,14 @@ public class SiteTests : IClassFixture<TestApp>
         Assert.Equal(1, (await _app.New<Data.EvteDexAppDbContext>().Products.FindAsync(product.Id))!.ViewCount);
         Assert.Equal("/404.html", (await client.GetAsync("/san-pham/x-999.html")).Headers.Location!.OriginalString);
         Assert.Equal(HttpStatusCode.OK, (await client.GetAsync("/404.html")).StatusCode);
+
+        var carot = await _app.New<Data.EvteDexAppDbContext>().Products.SingleAsync(x => x.Name == "Cà rốt");
+        var model = await _app.Use(async sp =>
+        {
+            var controller = ActivatorUtilities.CreateInstance<DorroTia.Shop.Controllers.ProductController>(sp);
+            return (DorroTia.Shop.Models.ProductDetailView)((ViewResult)await controller.Detail(carot.Id)).Model!;
+        });
+        Assert.Equal(("Cà rốt", "Rau củ"), (model.Product.Name, model.ProductCategory.Name));
     }
 
     [Fact]
