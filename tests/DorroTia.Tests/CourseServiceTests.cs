@@ -160,8 +160,10 @@ public class CourseServiceTests : IClassFixture<TestApp>
 
         var cauhois = _app.New<ICauhoiService>();
         var cau1 = await cauhois.Create(new CauhoiModel { NgahangcauhoiId = bank.Id, Noidung = "1+1?", Dapan1 = "2", Dapan2 = "3", Status = 1 }, new List<DapAnModel> { new() { DapanDung = "2" } });
-        await cauhois.Create(new CauhoiModel { NgahangcauhoiId = bank.Id, Noidung = "2+2?", Status = 1 }, new List<DapAnModel>());
+        var cau2 = await cauhois.Create(new CauhoiModel { NgahangcauhoiId = bank.Id, Noidung = "2+2?", Status = 1 }, new List<DapAnModel>());
         Assert.Equal(new[] { "2" }, (await cauhois.GetListDapanbyIdCauhoi(cau1.Id)).Select(x => x.Dapan1));
+        Assert.Equal("2", (await cauhois.GetDapanbyIdCauhoi(cau1.Id)).Dapan1);
+        Assert.Null(await cauhois.GetDapanbyIdCauhoi(cau2.Id));
         Assert.True(await cauhois.GetDapanbyDapAn("2"));
 
         cau1.Noidung = "1+2?";

@@ -101,7 +101,7 @@ public class ExamTests : IClassFixture<TestApp>
     }
 
     [Fact]
-    public async Task Reports_filter_by_exam_name_person_result_and_date()
+    public async Task Reports_filter_by_exam_name_person_result_date_user_and_exam()
     {
         var kythi = await NewKythi("Báo cáo", 6.7m);
         var admin = await User("Admin");
@@ -116,5 +116,13 @@ public class ExamTests : IClassFixture<TestApp>
         Assert.Empty(await service.GetAll(new GetReportKythiRequest { TenkyThi = "Báo cáo", StartDate = DateTime.Now.AddDays(1), EndDate = DateTime.Now.AddDays(2) }));
         var page = await service.GetAllPaging(new GetReportKythiRequest { TenkyThi = "Báo cáo", SortOrder = "asc" }, 2, 1);
         Assert.Equal((2, 1), (page.RowCount, page.Results.Count));
+
+        var other = await NewKythi("Kỳ khác", 5);
+        var saler = await User("Saler");
+        await NewSitting(other, admin, 1, DateTime.Now.AddMinutes(-5), 0);
+        await NewSitting(other, saler, 1, DateTime.Now.AddMinutes(-5), 0);
+        Assert.Equal(2, (await service.GetAll(new GetReportKythiRequest { IdKythi = kythi.Id })).Count);
+        Assert.Equal(saler.Id, (await service.GetAll(new GetReportKythiRequest { IdKythi = other.Id, UserId = saler.Id })).Single().UserId);
+        Assert.Equal(1, (await service.GetAllPaging(new GetReportKythiRequest { IdKythi = other.Id, UserId = admin.Id }, 1, 10)).RowCount);
     }
 }

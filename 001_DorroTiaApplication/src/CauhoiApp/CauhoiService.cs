@@ -29,7 +29,7 @@ namespace DorroTia.Application.CauhoiApp
 
         public async Task<DapAn> GetDapanbyIdCauhoi(int idCauhoi)
         {
-            return await _context.DapAns.FindAsync(idCauhoi);
+            return await _context.DapAns.FirstOrDefaultAsync(x => x.IdCauhoi == idCauhoi);
         }
 
         public async Task<bool> GetDapanbyDapAn(string dapan)

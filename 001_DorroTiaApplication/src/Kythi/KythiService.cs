@@ -104,6 +104,14 @@ namespace DorroTia.Application.Kythi
             {
                 query = query.Where(x => x.Ketqua == request.KetquaThi);
             }
+            if (request.UserId != null)
+            {
+                query = query.Where(x => x.UserId == request.UserId);
+            }
+            if (request.IdKythi != null)
+            {
+                query = query.Where(x => x.IdKythi == request.IdKythi);
+            }
             query = query.OrderByDescending(x => x.DateCreated);
             // An unrecognised SortOrder leaves the newest-first default in place. ASC and DESC
             // match in any letter case.
@@ -139,6 +147,14 @@ namespace DorroTia.Application.Kythi
             if (request.KetquaThi != null)
             {
                 query = query.Where(x => x.Ketqua == request.KetquaThi);
+            }
+            if (request.UserId != null)
+            {
+                query = query.Where(x => x.UserId == request.UserId);
+            }
+            if (request.IdKythi != null)
+            {
+                query = query.Where(x => x.IdKythi == request.IdKythi);
             }
             query = query.OrderByDescending(x => x.DateCreated);
             if (!string.IsNullOrEmpty(request.SortOrder))
