@@ -56,7 +56,7 @@ public class ExamTests : IClassFixture<TestApp>
     private Task<AppUser> User(string name) => _app.New<EvteDexAppDbContext>().AppUsers.SingleAsync(x => x.UserName == name);
 
     [Fact]
-    public async Task Student_takes_an_exam_and_sees_the_graded_result()
+    public async Task Student_takes_an_exam_and_sees_the_graded_result_and_no_one_changes_it()
     {
         var kythi = await NewKythi("Thi thử", 5);
         var client = await _app.SignIn("Member");
@@ -68,19 +68,28 @@ public class ExamTests : IClassFixture<TestApp>
 
         var dethis = await _app.New<EvteDexAppDbContext>().Dethis.Where(x => x.Madethi == Guid.Parse(madethi)).OrderBy(x => x.Socau).ToListAsync();
         Assert.Equal(new[] { 1, 2, 3 }, dethis.Select(x => x.Socau));
-        async Task Answer(Dethi dethi, string dapan) => (await client.PostAsync("/Kythi/Chambaithi", new FormUrlEncodedContent(new Dictionary<string, string>
+        Task<HttpResponseMessage> Answer(HttpClient who, Dethi dethi, string dapan) => who.PostAsync("/Kythi/Chambaithi", new FormUrlEncodedContent(new Dictionary<string, string>
         {
             ["idDethi"] = dethi.Id.ToString(), ["idKythi"] = kythi.Id.ToString(), ["userName"] = "Member",
             ["idCauhoi"] = dethi.CauhoiId.ToString(), ["valueDapan"] = dapan, ["maDethi"] = madethi
-        }))).EnsureSuccessStatusCode();
-        await Answer(dethis[0], "A");
-        await Answer(dethis[1], "B");
+        }));
+        (await Answer(client, dethis[0], "A")).EnsureSuccessStatusCode();
+        (await Answer(client, dethis[1], "B")).EnsureSuccessStatusCode();
 
         var html = await client.GetStringAsync($"/Kythi/lambaithi/Member/{madethi}/{dethis[1].Id}");
         Assert.Matches("<input type=radio value=B checked", html);
         Assert.Contains("countdown.js", html);
 
+        // Another user's paper answers 404 to the pages and takes no answer.
+        var saler = await _app.SignIn("Saler");
+        Assert.Equal(HttpStatusCode.NotFound, (await saler.GetAsync($"/Kythi/lambaithi/Member/{madethi}/{dethis[1].Id}")).StatusCode);
+        Assert.Equal(HttpStatusCode.NotFound, (await Answer(saler, dethis[1], "A")).StatusCode);
+
         (await client.PostAsync("/Kythi/Nopbai", new FormUrlEncodedContent(new Dictionary<string, string> { ["IdKythi"] = kythi.Id.ToString(), ["Madethi"] = madethi }))).EnsureSuccessStatusCode();
+        // A handed-in sitting shows no question and takes no more answers.
+        Assert.Equal("/ky-thi/user", (await client.GetAsync($"/Kythi/lambaithi/Member/{madethi}/{dethis[2].Id}")).Headers.Location!.OriginalString);
+        Assert.Equal(HttpStatusCode.NotFound, (await Answer(client, dethis[2], "A")).StatusCode);
+        await _app.New<IKythiService>().AutoChamdiem();
         var result = WebUtility.HtmlDecode(await client.GetStringAsync("/ky-thi/user"));
         Assert.Matches("Thi thử</td><td>[^<]*</td><td>3.3</td><td>5[.0]*</td>\\s*<td>Không đạt", result);
     }

@@ -86,10 +86,12 @@ namespace DorroTia.NormeRio.Controllers
         [Route("Kythi/lambaithi/{username}/{madethi:guid}/{id:int}")]
         public async Task<IActionResult> Lambaithi(string username, Guid madethi, int id)
         {
+            if (username != User.Identity!.Name) return NotFound();
             var dethis = await _context.Dethis.Where(x => x.Username == username && x.Madethi == madethi).OrderBy(x => x.Socau).ToListAsync();
             var dethi = dethis.FirstOrDefault(x => x.Id == id);
             var ketquathi = await _context.Ketquathis.FirstOrDefaultAsync(x => x.Username == username && x.Madethi == madethi);
             if (dethi == null || ketquathi == null) return NotFound();
+            if (ketquathi.Status == 0) return Redirect("/ky-thi/user");
             ViewBag.Socau = dethi.Socau;
             return View("/Views/KythiLambaithi/Lambaithi.cshtml", new BaithiHocsinhModel
             {
@@ -105,12 +107,14 @@ namespace DorroTia.NormeRio.Controllers
         }
 
         /// <summary>
-        /// Ghi đáp án đã chọn của câu idDethi: Ketqua 1 khi đó là một đáp án đúng của câu hỏi.
+        /// Ghi đáp án đã chọn của câu idDethi trong lượt thi còn mở của người đăng nhập: Ketqua 1 khi đó là một đáp án đúng của câu hỏi.
         /// </summary>
         [HttpPost]
         public async Task<IActionResult> Chambaithi(int idDethi, int idKythi, string userName, int idCauhoi, string valueDapan, Guid maDethi)
         {
-            var dethi = await _context.Dethis.FirstOrDefaultAsync(x => x.Id == idDethi && x.Madethi == maDethi && x.CauhoiId == idCauhoi);
+            var userId = UserId;
+            var dethi = await _context.Dethis.FirstOrDefaultAsync(x => x.Id == idDethi && x.Madethi == maDethi && x.CauhoiId == idCauhoi
+                && _context.Ketquathis.Any(k => k.Madethi == maDethi && k.UserId == userId && k.Status != 0));
             if (dethi == null) return NotFound();
             var dapans = await _cauhoiService.GetListDapanbyIdCauhoi(idCauhoi);
             dethi.Cautraloi = valueDapan;
