@@ -13,12 +13,18 @@ public class ScreenTests : IClassFixture<TestApp>
     private readonly TestApp _app;
     public ScreenTests(TestApp app) => _app = app;
 
-    private static async Task<JsonElement> LoadData(HttpClient client, string url, int start, int length, string search)
+    /// <summary>
+    /// Posts what the page's DataTables sends: its columns (Id not searchable) and, if given, one order.
+    /// </summary>
+    private static async Task<JsonElement> LoadData(HttpClient client, string url, int start, int length, string search, int? orderColumn = null, string dir = "asc")
     {
-        var response = await client.PostAsync(url, new FormUrlEncodedContent(new Dictionary<string, string>
-        {
-            ["draw"] = "7", ["start"] = start.ToString(), ["length"] = length.ToString(), ["search[value]"] = search
-        }));
+        var fields = new Dictionary<string, string> { ["draw"] = "7", ["start"] = start.ToString(), ["length"] = length.ToString(), ["search[value]"] = search };
+        var columns = url.StartsWith("/monhoc") ? new[] { "Id", "Name", "NameKhoahoc", "3" } : new[] { "Id", "Alias", "Name", "Socauhoi", "CreatedBy", "5" };
+        for (int n = 0; n < columns.Length; n++)
+            (fields[$"columns[{n}][data]"], fields[$"columns[{n}][searchable]"]) = (columns[n], n == 0 ? "false" : "true");
+        if (orderColumn != null)
+            (fields["order[0][column]"], fields["order[0][dir]"]) = (orderColumn.ToString()!, dir);
+        var response = await client.PostAsync(url, new FormUrlEncodedContent(fields));
         return JsonDocument.Parse(await response.Content.ReadAsStringAsync()).RootElement;
     }
 
@@ -39,6 +45,7 @@ public class ScreenTests : IClassFixture<TestApp>
 
         var all = await LoadData(client, "/monhoc/LoadData", 1, 1, "");
         Assert.Equal(("7", 3, 3, 1), (all.GetProperty("draw").GetString(), all.GetProperty("recordsTotal").GetInt32(), all.GetProperty("recordsFiltered").GetInt32(), all.GetProperty("data").GetArrayLength()));
+        Assert.Equal(3, (await LoadData(client, "/monhoc/LoadData", 0, 10, "tiếng việt")).GetProperty("recordsFiltered").GetInt32());
         var found = await LoadData(client, "/monhoc/LoadData", 0, 10, "ngữ");
         var row = found.GetProperty("data")[0];
         Assert.Equal((1, "Ngữ pháp", "Tiếng Việt", "Admin"), (found.GetProperty("recordsFiltered").GetInt32(), row.GetProperty("Name").GetString(), row.GetProperty("NameKhoahoc").GetString(),
@@ -65,7 +72,7 @@ public class ScreenTests : IClassFixture<TestApp>
     }
 
     [Fact]
-    public async Task Question_banks_are_managed_and_their_questions_listed()
+    public async Task Question_banks_are_managed_searched_ordered_and_their_questions_listed()
     {
         var client = await _app.SignIn("Admin", TestApp.AdminPassword);
         foreach (var name in new[] { "Toán", "Văn" })
@@ -78,6 +85,10 @@ public class ScreenTests : IClassFixture<TestApp>
             row.GetProperty("Alias").GetString(), row.GetProperty("Socauhoi").GetInt32(), row.GetProperty("CreatedBy").GetString()));
         var id = row.GetProperty("Id").GetInt32();
         Assert.Equal(1, (await LoadData(client, "/NganhangCauhoi/LoadData", 1, 1, "")).GetProperty("data").GetArrayLength());
+        Assert.Equal("Toán", (await LoadData(client, "/NganhangCauhoi/LoadData", 0, 10, "nh-to")).GetProperty("data")[0].GetProperty("Name").GetString());
+        IEnumerable<string> Names(JsonElement x) => x.GetProperty("data").EnumerateArray().Select(r => r.GetProperty("Name").GetString()!);
+        Assert.Equal(new[] { "Toán", "Văn" }, Names(await LoadData(client, "/NganhangCauhoi/LoadData", 0, 10, "", 2, "asc")));
+        Assert.Equal(new[] { "Văn", "Toán" }, Names(await LoadData(client, "/NganhangCauhoi/LoadData", 0, 10, "", 2, "desc")));
 
         await TestApp.Post(client, $"/NganhangCauhoi/Edit/{id}", $"/NganhangCauhoi/Edit/{id}", new() { ["Name"] = "Ngữ văn", ["Alias"] = "NH-NV" });
         Assert.Equal("Ngữ văn", (await LoadData(client, "/NganhangCauhoi/LoadData", 0, 10, "ngữ")).GetProperty("data")[0].GetProperty("Name").GetString());

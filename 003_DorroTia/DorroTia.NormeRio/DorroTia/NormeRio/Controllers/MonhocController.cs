@@ -30,7 +30,7 @@ namespace DorroTia.NormeRio.Controllers
         public async Task<IActionResult> LoadData()
         {
             var khoahocs = (await _khoahocManageService.GetAll()).ToDictionary(x => x.Id, x => x.Name);
-            return DataTable(await _monhocService.GetAll(), x => x.Name, x => new
+            return DataTable(await _monhocService.GetAll(), x => new
             {
                 x.Id,
                 x.Name,

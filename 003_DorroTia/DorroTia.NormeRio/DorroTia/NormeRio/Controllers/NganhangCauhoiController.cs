@@ -25,7 +25,7 @@ namespace DorroTia.NormeRio.Controllers
         [HttpPost]
         public async Task<IActionResult> LoadData()
         {
-            return DataTable(await _nganhangService.GetAll(), x => x.Name, x => new
+            return DataTable(await _nganhangService.GetAll(), x => new
             {
                 x.Id,
                 x.Alias,
