@@ -3,6 +3,7 @@ using Microsoft.Extensions.Configuration;
 using DorroTia.Data.Entities;
 using DorroTia.Data.Enums;
 using System;
+using System.Linq;
 using System.Threading.Tasks;
 
 namespace DorroTia.Data
@@ -10,8 +11,8 @@ namespace DorroTia.Data
     public static class DataSeedingInitializer
     {
         /// <summary>
-        /// Seeds roles, default accounts and course categories. Roles and users are created only
-        /// when missing, and the categories are saved in the single SaveChangesAsync call at the
+        /// Seeds roles, default accounts and course categories. Roles, users and categories are
+        /// created only when missing, and the categories are saved in the single SaveChangesAsync call at the
         /// end.
         /// </summary>
         public static async Task UserAddRolesSeedAsync(UserManager<AppUser> userManager, RoleManager<AppRole> roleManager, EvteDexAppDbContext context)
@@ -179,10 +180,12 @@ namespace DorroTia.Data
                     Status = 1
                 };
                 sortorder = sortorder + 1;
-                context.KhoahocCategories.Add(category);
+                // Only a category whose code is missing is added, so running this again adds none.
+                if (!context.KhoahocCategories.Any(x => x.Code == category.Code))
+                {
+                    context.KhoahocCategories.Add(category);
+                }
             }
-            // Nothing above checks for existing categories, so every call adds both of them again
-            // when this save runs.
             await context.SaveChangesAsync();
 
         }

@@ -20,8 +20,10 @@ public class StartTests : IClassFixture<TestApp>
     public StartTests(TestApp app) => _app = app;
 
     [Fact]
-    public async Task Start_seeds_roles_accounts_and_course_categories()
+    public async Task Start_seeds_roles_accounts_and_course_categories_once()
     {
+        using (var second = _app.WithWebHostBuilder(_ => { }))
+            Assert.NotNull(second.Services);
         await _app.Use<int>(async sp =>
         {
             var db = sp.GetRequiredService<EvteDexAppDbContext>();
