@@ -12,8 +12,8 @@ namespace DorroTia.Data
     {
         /// <summary>
         /// Seeds roles, default accounts and course categories. Roles, users and categories are
-        /// created only when missing, and the categories are saved in the single SaveChangesAsync call at the
-        /// end.
+        /// created only when missing, and the categories are saved in the single SaveChangesAsync
+        /// call at the end.
         /// </summary>
         public static async Task UserAddRolesSeedAsync(UserManager<AppUser> userManager, RoleManager<AppRole> roleManager, EvteDexAppDbContext context)
         {

@@ -112,9 +112,8 @@ namespace DorroTia.NormeRio.Controllers
         [HttpPost]
         public async Task<IActionResult> Chambaithi(int idDethi, int idKythi, string userName, int idCauhoi, string valueDapan, Guid maDethi)
         {
-            var userId = UserId;
             var dethi = await _context.Dethis.FirstOrDefaultAsync(x => x.Id == idDethi && x.Madethi == maDethi && x.CauhoiId == idCauhoi
-                && _context.Ketquathis.Any(k => k.Madethi == maDethi && k.UserId == userId && k.Status != 0));
+                && _context.Ketquathis.Any(k => k.Madethi == maDethi && k.UserId == UserId && k.Status != 0));
             if (dethi == null) return NotFound();
             var dapans = await _cauhoiService.GetListDapanbyIdCauhoi(idCauhoi);
             dethi.Cautraloi = valueDapan;
