@@ -2,6 +2,7 @@ using Microsoft.EntityFrameworkCore;
 using DorroTia.Data;
 using DorroTia.Data.Entities;
 using DorroTia.Utilities.Dtos;
+using DorroTia.Utilities.Exceptions;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -51,9 +52,8 @@ namespace DorroTia.Application.Traodoi
 
         public async Task<TraodoiMonhoc> Edit(TraodoiMonhoc traodoi)
         {
-            // FindAsync returns null for an unknown Id, and the next line would then throw a
-            // NullReferenceException rather than a domain error.
             TraodoiMonhoc tl = await _context.TraodoiMonhocs.FindAsync(traodoi.Id);
+            if (tl == null) throw new EvteDexAppException($"Cannot find a post: {traodoi.Id}");
             tl.Noidung = traodoi.Noidung;
 
             _context.TraodoiMonhocs.Update(tl);
@@ -67,8 +67,9 @@ namespace DorroTia.Application.Traodoi
         public async Task<int> Delete(Guid id)
         {
             // This is a hard delete, unlike the soft delete used for question banks; an unknown id
-            // gives null, and passing that to Remove throws.
+            // deletes nothing.
             var Traodoi = await _context.TraodoiMonhocs.FindAsync(id);
+            if (Traodoi == null) return 0;
             _context.TraodoiMonhocs.Remove(Traodoi);
             return await _context.SaveChangesAsync();
         }

@@ -78,13 +78,9 @@ namespace DorroTia.Application.VanBan
         }
         public async Task AddViewcount(Guid vanbanFileId)
         {
-            // FindAsync returns null for an unknown id, and the next line then throws a
-            // NullReferenceException.
-            var vanbanFile = await _context.VanbanFiles.FindAsync(vanbanFileId);
-            // Read then write in memory, so two views at the same moment can both read the same
-            // count and one increment is lost.
-            vanbanFile.ViewCount += 1;
-            await _context.SaveChangesAsync();
+            // One UPDATE in the database, so two views at the same moment lose no increment; an
+            // unknown id changes nothing.
+            await _context.VanbanFiles.Where(x => x.Id == vanbanFileId).ExecuteUpdateAsync(s => s.SetProperty(x => x.ViewCount, x => x.ViewCount + 1));
         }
 
     }

@@ -108,9 +108,8 @@ namespace DorroTia.Application.VanBan
         /// </summary>
         public async Task<int> Update(Vanban request)
         {
-            // FindAsync returns null for an unknown id, and the assignments below then throw a
-            // NullReferenceException.
             var vanban = await _context.Vanbans.FindAsync(request.Id);
+            if (vanban == null) throw new EvteDexAppException($"Cannot find a document: {request.Id}");
             vanban.SoKyHieu = request.SoKyHieu;
             vanban.TenVanban = request.TenVanban;
             vanban.DonviXaydung = request.DonviXaydung;
@@ -296,11 +295,9 @@ namespace DorroTia.Application.VanBan
         /// <returns></returns>
         public async Task AddViewcount(long vanbanId)
         {
-            // FindAsync returns null for an unknown id, and the increment then throws; concurrent
-            // calls can lose an increment.
-            var vanban = await _context.Vanbans.FindAsync(vanbanId);
-            vanban.ViewCount += 1;
-            await _context.SaveChangesAsync();
+            // One UPDATE in the database, so concurrent calls lose no increment; an unknown id
+            // changes nothing.
+            await _context.Vanbans.Where(x => x.Id == vanbanId).ExecuteUpdateAsync(s => s.SetProperty(x => x.ViewCount, x => x.ViewCount + 1));
         }
 
         private bool VanbanExists(long id)
