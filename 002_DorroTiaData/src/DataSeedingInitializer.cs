@@ -175,7 +175,7 @@ namespace DorroTia.Data
                 {
                     Code = "ĐT-" + sortorder.ToString(),
                     Name = item,
-                    SortOrder = 1,
+                    SortOrder = sortorder,
                     DateCreated = DateTime.Now,
                     Status = 1
                 };
