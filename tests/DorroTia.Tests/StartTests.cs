@@ -63,7 +63,7 @@ public class StartTests : IClassFixture<TestApp>
     public async Task Closed_site_sends_every_page_to_maintenance()
     {
         using var closed = new TestApp();
-        closed.Settings["Site_Close_Maintenance"] = "0";
+        closed.Settings["Site_Close_Maintenance"] = "1";
         var client = closed.Client();
         foreach (var url in new[] { "/", "/Account/Login", "/san-pham.html" })
             Assert.Equal("/Maintenance", (await client.GetAsync(url)).Headers.Location!.OriginalString);

@@ -682,10 +682,12 @@ WriteAttributeValue("", 10954, kythiinfo.Id, 10954, 9, false);
                         //$('.someBlock').preloader();
                     },
                     success: function (response) {
-
+                        monecore.sweetalert('', 'ĐÁP ÁN CỦA BẠN ĐÃ ĐƯỢC GHI LẠI ', 'success');
+                    },
+                    error: function () {
+                        monecore.sweetalert2('', 'ĐÁP ÁN CHƯA ĐƯỢC GHI LẠI, HÃY CHỌN LẠI', 'error');
                     }
                 });
-                monecore.sweetalert('', 'ĐÁP ÁN CỦA BẠN ĐÃ ĐƯỢC GHI LẠI ', 'success');
             });
             //XỬ LÝ NỘP BÀI
             $('#btnNopbai').on('click', function () {
@@ -709,10 +711,9 @@ WriteAttributeValue("", 10954, kythiinfo.Id, 10954, 9, false);
                                 Madethi: maDethi
                             },
                             success: function (response) {
-
+                                window.location.href = ""/ky-thi/user"";
                             }
                         });
-                        window.location.href = ""/ky-thi/user"";
                     });
             });
 

@@ -29,10 +29,10 @@ namespace DorroTia.NormeRio.Filters
 
         public void OnActionExecuting(ActionExecutingContext context)
         {
-            // The site is open only when this setting is exactly 1. A missing or non-numeric value
-            // reads as 0, so every request, signed-in or not, goes to the maintenance page.
+            // The site is closed only when this setting is exactly 1: then every request, signed-in
+            // or not, goes to the maintenance page. A missing value reads as 0, open.
             var isClose = _config.GetValue<int>("Site_Close_Maintenance");
-            if (isClose != 1)
+            if (isClose == 1)
             {
                 context.Result = new RedirectResult("/Maintenance");
                 return;
