@@ -73,8 +73,8 @@ namespace DorroTia.Shop.Controllers
             }
             model.News = news;
             var category = _newsCategoryService.GetById(news.CategoryId).Result;
-            // Throws if the article's category no longer exists.
-            model.NewsCategoryName = category.Name;
+            // An article whose category no longer exists shows no category name.
+            model.NewsCategoryName = category?.Name;
             model.SiteUpload = _config.GetValue<string>("AppSettings:UrlUploadSite");
             return View(model);
         }
