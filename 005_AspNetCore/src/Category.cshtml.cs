@@ -28,9 +28,9 @@ namespace AspNetCore
             ViewData["Title"] = @"Sample Grocery Store";
             Layout = "_LayoutProduct";
 
-            // Model and ProductCategorys must be non-null, or the foreach throws. An empty list
-            // renders the section with an empty row and no cards.
-            var data = Model.ProductCategorys;
+            // With no category list (no category id), as with an empty list, the section renders
+            // an empty row and no cards.
+            var data = Model.ProductCategorys ?? new System.Collections.Generic.List<DorroTia.Data.Entities.ProductCategory>();
 
             BeginContext(191, 94, true);
             WriteLiteral("\r\n<section class=\"products-view products-view-grid\">\r\n    <div class=\"row\" id=\"tbl-content\">\r\n");

@@ -158,6 +158,50 @@ WriteAttributeValue("", 1393, itemChild.Id, 1393, 11, false);
             EndContext();
 #line 24 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
                     }
+                    else
+                    {
+
+#line default
+#line hidden
+            BeginContext(1666, 150, true);
+            WriteLiteral("                            <li class=\"nav-item\">\r\n                                <i class=\"fa fa-caret-right\"></i>\r\n                                <a");
+            EndContext();
+            BeginWriteAttribute("title", " title=\"", 1816, "\"", 1834, 1);
+#line 29 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
+WriteAttributeValue("", 1824, item.Name, 1824, 10, false);
+
+#line default
+#line hidden
+            EndWriteAttribute();
+            BeginWriteAttribute("href", " href=\"", 1835, "\"", 1866, 4);
+            WriteAttributeValue("", 1842, "/", 1842, 1, true);
+#line 29 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
+WriteAttributeValue("", 1843, item.SeoAlias, 1843, 14, false);
+
+#line default
+#line hidden
+            WriteAttributeValue("", 1857, "/", 1857, 1, true);
+#line 29 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
+WriteAttributeValue("", 1858, item.Id, 1858, 8, false);
+
+#line default
+#line hidden
+            EndWriteAttribute();
+            BeginContext(1867, 18, true);
+            WriteLiteral(" class=\"nav-link\">");
+            EndContext();
+            BeginContext(1886, 9, false);
+#line 29 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
+                                                                              Write(item.Name);
+
+#line default
+#line hidden
+            EndContext();
+            BeginContext(1895, 40, true);
+            WriteLiteral("</a>\r\n                            </li>\r\n");
+            EndContext();
+#line 31 "/Areas/Shop/Views/Shared/Components/HeaderMenu/Default.cshtml"
+                    }
                 }
 
 #line default

@@ -32,6 +32,7 @@ public class SiteTests : IClassFixture<TestApp>
             await db.SaveChangesAsync();
             for (int i = 1; i <= 3; i++)
                 db.Products.Add(new Product { Name = "Khoai " + i, SeoAlias = "khoai-" + i, CategoryId = _cuQua.Id, Price = 1000 * i, HotFlag = i == 1, Status = Status.Active, DateCreated = DateTime.Now.AddDays(i) });
+            db.ProductCategories.Add(new ProductCategory { Name = "Trái cây", SeoAlias = "trai-cay", ParentId = 0, Status = Status.Active });
             db.Products.Add(new Product { Name = "Cà rốt", SeoAlias = "ca-rot", CategoryId = _rau.Id, Status = Status.Active, DateCreated = DateTime.Now });
             db.Menus.Add(new Menu { Name = "Menu trang chủ", Url = "/", GroupAlias = "Home", Status = true });
             db.Menus.Add(new Menu { Name = "Menu chính", Url = "/san-pham.html", GroupAlias = "Home-Main", Status = true });
@@ -125,7 +126,7 @@ public class SiteTests : IClassFixture<TestApp>
     {
         await Seed();
         var site = await Page(_app.Client(), "/san-pham.html");
-        foreach (var part in new[] { "Menu chính", "Menu trang chủ", "/km.png", "Thông báo", "Liên hệ", "right-site", "mobi-menu", "top-menu", "logo-wrapper" })
+        foreach (var part in new[] { "Menu chính", "Menu trang chủ", "Trái cây", "/km.png", "Thông báo", "Liên hệ", "right-site", "mobi-menu", "top-menu", "logo-wrapper" })
             Assert.Contains(part, site);
 
         var client = await _app.SignIn("Admin", TestApp.AdminPassword);
