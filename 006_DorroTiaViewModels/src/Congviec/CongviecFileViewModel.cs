@@ -22,10 +22,11 @@ namespace DorroTia.ViewModels.Congviec
         public string CreatedBy { get; set; }
         public DateTime DateCreated { get; set; }
         /// <summary>
-        /// Required never rejects a zero id because int is not nullable.
+        /// Id of the owning task, a Guid as CongviecViewModel.Id is. Required never rejects an empty
+        /// Guid because Guid is not nullable.
         /// </summary>
         [Required]
-        public int CongviecId { get; set; }
+        public Guid CongviecId { get; set; }
         /// <summary>
         /// Back reference to the owning task, so serializing both sides can loop.
         /// </summary>
