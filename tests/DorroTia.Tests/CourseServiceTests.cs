@@ -20,8 +20,8 @@ using Microsoft.EntityFrameworkCore;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// L1 to L6, L8, L12, L15: the services of accounts, courses, subjects, lessons, question banks,
-/// questions, provinces and discussions, on the migrated SQLite schema.
+/// The services of accounts, courses, subjects, lessons, question banks, questions, provinces and
+/// discussions, on the migrated SQLite schema.
 /// </summary>
 public class CourseServiceTests : IClassFixture<TestApp>
 {

@@ -18,8 +18,8 @@ using Microsoft.EntityFrameworkCore;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// L9 to L11, L13, L14, L16, L17: news, system logs, task workers, documents and the AutoMapper
-/// profile, on the migrated SQLite schema.
+/// News, system logs, task workers, documents and the AutoMapper profile, on the migrated SQLite
+/// schema.
 /// </summary>
 public class NewsDocumentServiceTests : IClassFixture<TestApp>
 {

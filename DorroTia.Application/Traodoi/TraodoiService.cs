@@ -37,7 +37,6 @@ namespace DorroTia.Application.Traodoi
             tl.Noidung = traodoi.Noidung;
             tl.UserName = traodoi.UserName;
             tl.DateCreated= DateTime.Now;
-            tl.UserName = traodoi.UserName;
             tl.KhoahocId = traodoi.KhoahocId;
             tl.MonhocId = traodoi.MonhocId;
             tl.LikeCount = 0;
@@ -68,9 +67,9 @@ namespace DorroTia.Application.Traodoi
         {
             // This is a hard delete, unlike the soft delete used for question banks; an unknown id
             // deletes nothing.
-            var Traodoi = await _context.TraodoiMonhocs.FindAsync(id);
-            if (Traodoi == null) return 0;
-            _context.TraodoiMonhocs.Remove(Traodoi);
+            var traodoi = await _context.TraodoiMonhocs.FindAsync(id);
+            if (traodoi == null) return 0;
+            _context.TraodoiMonhocs.Remove(traodoi);
             return await _context.SaveChangesAsync();
         }
 
@@ -152,8 +151,7 @@ namespace DorroTia.Application.Traodoi
         {
             // The identity projection is a hook for a future view shape; for now it queries the
             // whole table.
-            IQueryable<TraodoiMonhoc> tmp = _context.TraodoiMonhocs.Select(da => da);
-            return tmp;
+            return _context.TraodoiMonhocs.Select(da => da);
 
         }
     }

@@ -23,15 +23,12 @@ namespace DorroTia.Application.TaskWorker
         /// </summary>
         public int TaskWorkerCount()
         {
-            int count = _context.TaskWorkers.Where(x => x.Status).Count();
-
-            return count;
+            return _context.TaskWorkers.Where(x => x.Status).Count();
         }
         public async Task<List<Data.Entities.TaskWorker>> GetAll()
         {
             // Oldest first, so tasks are listed in the order they were queued.
-            var lst = await _context.TaskWorkers.Where(x => x.Status).OrderBy(x => x.DateCreated).ToListAsync();
-            return lst;
+            return await _context.TaskWorkers.Where(x => x.Status).OrderBy(x => x.DateCreated).ToListAsync();
         }
 
         public async Task<int> Delete(Guid Id)

@@ -73,8 +73,7 @@ namespace DorroTia.Application.VanBan
         public async Task<List<VanbanFile>> GetViewVanban(long vanbanId)
         {
             // Newest attachment first.
-            var vanbanfile = await _context.VanbanFiles.Where(x => x.VanbanId == vanbanId).OrderByDescending(x => x.DateCreated).ToListAsync();
-            return vanbanfile;
+            return await _context.VanbanFiles.Where(x => x.VanbanId == vanbanId).OrderByDescending(x => x.DateCreated).ToListAsync();
         }
         public async Task AddViewcount(Guid vanbanFileId)
         {

@@ -85,8 +85,8 @@ namespace DorroTia.Application.KhoaHocApp
         /// </summary>
         public async Task<int> Delete(int id)
         {
-            var Khoahoc = await _context.Khoahocs.FindAsync(id);
-            Khoahoc.Status = -1;
+            var khoahoc = await _context.Khoahocs.FindAsync(id);
+            khoahoc.Status = -1;
             return await _context.SaveChangesAsync();
         }
         public async Task<int> Edit(Khoahoc kh)

@@ -23,9 +23,7 @@ namespace DorroTia.Application.Nganhang
 
         public async Task<NganhangCauhoi> GetbyId(int id)
         {
-            var kh = await _context.NganhangCauhois.FindAsync(id);
-
-            return kh;
+            return await _context.NganhangCauhois.FindAsync(id);
         }
 
         /// <summary>

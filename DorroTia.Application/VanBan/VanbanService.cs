@@ -160,8 +160,7 @@ namespace DorroTia.Application.VanBan
         public async Task<List<Vanban>> GetVanbanLast(int soluong)
         {
             // Newest changes first; soluong caps the number of rows returned.
-            var vanban = await _context.Vanbans.OrderByDescending(x => x.DateModified).AsNoTracking().Take(soluong).ToListAsync();
-            return vanban;
+            return await _context.Vanbans.OrderByDescending(x => x.DateModified).AsNoTracking().Take(soluong).ToListAsync();
         }
         /// <summary>
         /// Lấy danh sách văn bản theo loại văn bản cấp 1
@@ -173,9 +172,8 @@ namespace DorroTia.Application.VanBan
         {
             // Matches only documents whose own category is idLoaivanban; documents in its
             // sub-categories are not included.
-            var vanban = await _context.Vanbans.Where(x => x.VanbanLoaiId == idLoaivanban)
+            return await _context.Vanbans.Where(x => x.VanbanLoaiId == idLoaivanban)
                 .OrderByDescending(x => x.DateModified).AsNoTracking().Take(soluong).ToListAsync();
-            return vanban;
         }
         /// <summary>
         /// Lấy tất cả văn bản theo loại văn bản
@@ -279,12 +277,12 @@ namespace DorroTia.Application.VanBan
         {
             // Throws EvteDexAppException when the document does not exist, rather than returning
             // 0.
-            var post = await _context.Vanbans.FindAsync(vanbanId);
-            if (post == null)
+            var vanban = await _context.Vanbans.FindAsync(vanbanId);
+            if (vanban == null)
             {
                 throw new EvteDexAppException($"Cannot find a product: {vanbanId}");
             }
-            _context.Vanbans.Remove(post);
+            _context.Vanbans.Remove(vanban);
             return await _context.SaveChangesAsync();
         }
 

@@ -37,21 +37,20 @@ namespace DorroTia.Application.VanBan
         }
         public async Task<List<VanbanView>> GetViewVanban(long vanbanId)
         {
-            var postviews = await _context.VanbanViews.Where(x => x.VanbanId == vanbanId)
+            return await _context.VanbanViews.Where(x => x.VanbanId == vanbanId)
                 .OrderByDescending(x => x.DateCreated)
                 .ToListAsync();
-            return postviews;
         }
         public async Task<int> Delete(long vanbanId)
         {
             // ToListAsync returns an empty list, not null, so the throw below is not reached and a
             // document with no views returns 0.
-            var post = await _context.VanbanViews.Where(x => x.VanbanId == vanbanId).ToListAsync();
-            if (post == null)
+            var vanbanViews = await _context.VanbanViews.Where(x => x.VanbanId == vanbanId).ToListAsync();
+            if (vanbanViews == null)
             {
                 throw new EvteDexAppException($"Cannot find a product: {vanbanId}");
             }
-            _context.VanbanViews.RemoveRange(post);
+            _context.VanbanViews.RemoveRange(vanbanViews);
             return await _context.SaveChangesAsync();
         }
     }

@@ -50,13 +50,13 @@ namespace DorroTia.Application.System
 
         public async Task<int> Delete(Guid requestId)
         {
-            var product = await _context.SystemLogs.FindAsync(requestId);
+            var systemLog = await _context.SystemLogs.FindAsync(requestId);
 
             // The message says "product" but it refers to the log id; callers get
             // EvteDexAppException rather than a null reference.
-            if (product == null) throw new EvteDexAppException($"Cannot find a product: {requestId}");
+            if (systemLog == null) throw new EvteDexAppException($"Cannot find a product: {requestId}");
 
-            _context.SystemLogs.Remove(product);
+            _context.SystemLogs.Remove(systemLog);
 
             return await _context.SaveChangesAsync();
         }

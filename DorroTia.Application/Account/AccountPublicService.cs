@@ -155,11 +155,9 @@ namespace DorroTia.Application.Account
         public async Task<List<AppRole>> GetAllRoles()
         {
             // Newest roles first.
-            var determination = await _context.AppRoles
+            return await _context.AppRoles
                 .OrderByDescending(x => x.CreatedDate)
                 .ToListAsync();
-
-            return determination;
         }
     }
 }

@@ -65,31 +65,31 @@ namespace DorroTia.Application.CauhoiApp
         /// </summary>
         public async Task<Cauhoi> Create(CauhoiModel model, List<DapAnModel> dapan)
         {
-            var vanhinh = new Cauhoi();
-            vanhinh.NgahangcauhoiId = model.NgahangcauhoiId;
-            vanhinh.Code = model.Code;
-            vanhinh.Noidung = model.Noidung;
-            vanhinh.Dapan1 = model.Dapan1;
-            vanhinh.Dapan2 = model.Dapan2;
-            vanhinh.Dapan3 = model.Dapan3;
-            vanhinh.Dapan4 = model.Dapan4;
-            vanhinh.LoaiCauhoi = model.LoaiCauhoi;
-            vanhinh.TronDapan = model.TronDapan;
-            vanhinh.Level = model.Level;
-            vanhinh.CreatedBy = model.CreatedBy;
+            var cauhoi = new Cauhoi();
+            cauhoi.NgahangcauhoiId = model.NgahangcauhoiId;
+            cauhoi.Code = model.Code;
+            cauhoi.Noidung = model.Noidung;
+            cauhoi.Dapan1 = model.Dapan1;
+            cauhoi.Dapan2 = model.Dapan2;
+            cauhoi.Dapan3 = model.Dapan3;
+            cauhoi.Dapan4 = model.Dapan4;
+            cauhoi.LoaiCauhoi = model.LoaiCauhoi;
+            cauhoi.TronDapan = model.TronDapan;
+            cauhoi.Level = model.Level;
+            cauhoi.CreatedBy = model.CreatedBy;
             // ViewCount starts at 0 and DateCreated is taken here, not from the model.
-            vanhinh.DateCreated = DateTime.Now;
-            vanhinh.Image = model.Image;
-            vanhinh.ViewCount = 0;
-            vanhinh.Status = model.Status;
-            _context.Cauhois.Add(vanhinh);
+            cauhoi.DateCreated = DateTime.Now;
+            cauhoi.Image = model.Image;
+            cauhoi.ViewCount = 0;
+            cauhoi.Status = model.Status;
+            _context.Cauhois.Add(cauhoi);
             await _context.SaveChangesAsync();
             var listdapan = new List<DapAn>();
             foreach (var item in dapan)
             {
                 var a = new DapAn();
                 a.Id = Guid.NewGuid();
-                a.IdCauhoi = vanhinh.Id;
+                a.IdCauhoi = cauhoi.Id;
                 // Only DapanDung from each item is stored; an empty list creates the question with
                 // no answer rows.
                 a.Dapan1 = item.DapanDung;
@@ -98,39 +98,38 @@ namespace DorroTia.Application.CauhoiApp
             }
             _context.DapAns.AddRange(listdapan);
             await _context.SaveChangesAsync();
-            return vanhinh;
+            return cauhoi;
         }
 
         public async Task<Cauhoi> Edit(Cauhoi model, List<DapAnModel> dapan)
         {
-            var vh = await _context.Cauhois.FindAsync(model.Id);
-            var vanhinh = vh;
-            vanhinh.NgahangcauhoiId = model.NgahangcauhoiId;
-            vanhinh.Code = model.Code;
-            vanhinh.Noidung = model.Noidung;
-            vanhinh.Dapan1 = model.Dapan1;
-            vanhinh.Dapan2 = model.Dapan2;
-            vanhinh.Dapan3 = model.Dapan3;
-            vanhinh.Dapan4 = model.Dapan4;
-            vanhinh.TronDapan = model.TronDapan;
+            var cauhoi = await _context.Cauhois.FindAsync(model.Id);
+            cauhoi.NgahangcauhoiId = model.NgahangcauhoiId;
+            cauhoi.Code = model.Code;
+            cauhoi.Noidung = model.Noidung;
+            cauhoi.Dapan1 = model.Dapan1;
+            cauhoi.Dapan2 = model.Dapan2;
+            cauhoi.Dapan3 = model.Dapan3;
+            cauhoi.Dapan4 = model.Dapan4;
+            cauhoi.TronDapan = model.TronDapan;
             await _context.SaveChangesAsync();
             // Existing answers are all removed and rebuilt from the list, so answers left out of
             // the list are dropped.
-            var dapanold = _context.DapAns.Where(x => x.IdCauhoi == vanhinh.Id).ToList();
+            var dapanold = _context.DapAns.Where(x => x.IdCauhoi == cauhoi.Id).ToList();
             _context.DapAns.RemoveRange(dapanold);
             var listdapan = new List<DapAn>();
             foreach (var item in dapan)
             {
                 var a = new DapAn();
                 a.Id = Guid.NewGuid();
-                a.IdCauhoi = vanhinh.Id;
+                a.IdCauhoi = cauhoi.Id;
                 a.Dapan1 = item.DapanDung;
 
                 listdapan.Add(a);
             }
             _context.DapAns.AddRange(listdapan);
             await _context.SaveChangesAsync();
-            return vanhinh;
+            return cauhoi;
         }
 
         /// <summary>
@@ -138,9 +137,9 @@ namespace DorroTia.Application.CauhoiApp
         /// </summary>
         public async Task<int> Delete(int id)
         {
-            var khoahoc = await _context.Cauhois.FindAsync(id);
-            if (khoahoc != null)
-                khoahoc.Status = -1;
+            var cauhoi = await _context.Cauhois.FindAsync(id);
+            if (cauhoi != null)
+                cauhoi.Status = -1;
             return await _context.SaveChangesAsync();
         }
     }

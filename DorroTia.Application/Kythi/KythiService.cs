@@ -23,7 +23,7 @@ namespace DorroTia.Application.Kythi
         public async Task<List<KythiReportViewModel>> KetquathiHocvien(Guid userId)
         {
             // Results are sorted newest first.
-            return await GetNewsViewIQueryable().Where(x => x.UserId == userId).AsNoTracking().OrderByDescending(x => x.DateCreated).ToListAsync();
+            return await GetKythiReportIQueryable().Where(x => x.UserId == userId).AsNoTracking().OrderByDescending(x => x.DateCreated).ToListAsync();
         }
 
         public async Task<int> AutoChamdiem()
@@ -84,7 +84,7 @@ namespace DorroTia.Application.Kythi
 
         public async Task<List<KythiReportViewModel>> GetAll(GetReportKythiRequest request)
         {
-            IQueryable<KythiReportViewModel> query = GetNewsViewIQueryable();
+            IQueryable<KythiReportViewModel> query = GetKythiReportIQueryable();
 
             // The date filter applies only when both bounds are set, and both bounds are
             // inclusive.
@@ -131,7 +131,7 @@ namespace DorroTia.Application.Kythi
 
         public async Task<PagedResult<KythiReportViewModel>> GetAllPaging(GetReportKythiRequest request, int page, int pageSize)
         {
-            IQueryable<KythiReportViewModel> query = GetNewsViewIQueryable();
+            IQueryable<KythiReportViewModel> query = GetKythiReportIQueryable();
             if (request.StartDate != null && request.EndDate != null)
             {
                 query = query.Where(x => x.DateCreated >= request.StartDate && x.DateCreated <= request.EndDate);
@@ -186,7 +186,7 @@ namespace DorroTia.Application.Kythi
             return paging;
         }
 
-        private IQueryable<KythiReportViewModel> GetNewsViewIQueryable()
+        private IQueryable<KythiReportViewModel> GetKythiReportIQueryable()
         {
             // Inner joins leave out any sitting whose exam or user row is missing.
             IQueryable<KythiReportViewModel> query = from kq in _context.Ketquathis
@@ -223,15 +223,15 @@ namespace DorroTia.Application.Kythi
             // answer, so duplicate rows raise the score.
             List<Dethi> arrDethi = _context.Dethis.Where(x => x.Username == userName && x.Madethi == maDethi && x.Ketqua == 1).ToList();
             KyThi kythi = _context.KyThis.Find(kythiId);
-            decimal sodiem = (decimal)kythi.DiemThi;
+            decimal sodiem = kythi.DiemThi;
             int socauhoi = kythi.SoCauhoi;
             // Per-question points are rounded to one decimal before multiplying, so totals can
             // drift from DiemThi, e.g. 10 points over 3 questions gives 3.3 each and a full score
             // of 9.9. A SoCauhoi of zero makes this division throw.
-            decimal diem_MotChau = sodiem / socauhoi;
-            diem_MotChau = Math.Round(diem_MotChau, 1);
+            decimal diem_MotCau = sodiem / socauhoi;
+            diem_MotCau = Math.Round(diem_MotCau, 1);
             int diemdung = arrDethi.Count();
-            decimal diemthi = (decimal)diemdung * diem_MotChau;
+            decimal diemthi = diemdung * diem_MotCau;
             return diemthi;
         }
     }

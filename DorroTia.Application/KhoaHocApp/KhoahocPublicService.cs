@@ -149,9 +149,7 @@ namespace DorroTia.Application.KhoaHocApp
             foreach (var item in kq)
             {
                 var hv = _context.AppUsers.FirstOrDefault(x => x.Id == item.UserId);
-                var a = new AppUser();
-                a = hv;
-                hvtrave.Add(a);
+                hvtrave.Add(hv);
             }
             return hvtrave;
         }
