@@ -12,7 +12,7 @@ using Microsoft.Extensions.Hosting;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// A7 and L7: taking an exam through the pages, and the closing and grading of KythiService.
+/// Taking an exam through the pages, and the closing and grading of KythiService.
 /// </summary>
 public class ExamTests : IClassFixture<TestApp>
 {

@@ -6,7 +6,7 @@ using Microsoft.EntityFrameworkCore;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// A2 to A6, A8, A9: the portal's admin screens, signed in.
+/// The portal's admin screens, signed in.
 /// </summary>
 public class ScreenTests : IClassFixture<TestApp>
 {

@@ -12,7 +12,7 @@ using System.Security.Claims;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// A1, B5, B6, L18: start and seeding, sign-in, ActionFilter rules, authorization handler, minification.
+/// Start and seeding, sign-in, ActionFilter rules, authorization handler, minification.
 /// </summary>
 public class StartTests : IClassFixture<TestApp>
 {
