@@ -9,7 +9,7 @@ using Microsoft.Extensions.DependencyInjection;
 namespace DorroTia.Tests;
 
 /// <summary>
-/// B1 to B4, A10: the public site's pages and the three layouts with their components.
+/// The public site's pages and the three layouts with their components.
 /// </summary>
 public class SiteTests : IClassFixture<TestApp>
 {

@@ -41,13 +41,11 @@ namespace DorroTia.Controllers.Components
               .Where(x => x.Status == true && x.GroupAlias == "Home")
               .OrderBy(x => x.SortOrder)
               .ToListAsync();
-            List<Slide> slide = new List<Slide>();
             // All slides are loaded with no status filter, ordered by DisplayOrder.
             var slides = await _context.Slides
                .OrderBy(x => x.DisplayOrder)
                 .ToListAsync();
-            slide = slides;
-            ViewBag.Slide = slide;
+            ViewBag.Slide = slides;
             // Upload site base URL for slide images; null when the setting is missing.
             ViewBag.DomainUpload = _config.GetValue<string>("AppSettings:UrlUploadSite");
             return View(model);
